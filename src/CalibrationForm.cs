@@ -34,7 +34,7 @@ public partial class CalibrationForm : System.Windows.Forms.Form
     {
         SaveDialog.InitialDirectory = DataFolder + "\\DownForce";
         // The suggested name is that field's text followed by an underscore.
-        SaveDialog.FileName = _bEqDaKtmex08ud2s2HHcJbTxl5A + "_";
+        SaveDialog.FileName = _bEqDaKtmex08ud2s2HHcJbTxl5A.Text + "_";
 
         if(SaveDialog.ShowDialog() == DialogResult.OK)
         {

@@ -149,6 +149,21 @@ public class CalibrationFormTests
         }
     }
 
+    [Fact]
+    public void SaveSuggestsNameAndWritesReadingsInFileOrder()
+    {
+        using (CalibrationForm form = Open())
+        {
+            string loaded = WriteReadings(24);
+            string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bin");
+            Get<TextBox>(form, "_bEqDaKtmex08ud2s2HHcJbTxl5A").Text = "car1";
+            ClickThroughDialog(form, "Load", loaded, "Open");
+
+            Assert.Equal("car1_", ClickThroughDialog(form, "Save", saved, "Save"));
+            Assert.Equal(File.ReadAllBytes(loaded), File.ReadAllBytes(saved));
+        }
+    }
+
     // Waits up to 20 seconds for a window of type T, opened on another thread, and closes it there.
     static bool CloseWhenOpen<T>() where T : Form
     {
