@@ -79,7 +79,7 @@ public partial class CalibrationForm : System.Windows.Forms.Form
                 StatusLabel.Visible = true;
                 StatusLabel.Text = "File is saved";
             }
-            catch(IOException)//故意设计的输出语句，用于查看错误
+            catch(Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)//故意设计的输出语句，用于查看错误
             {
                 StatusLabel.Visible = true;
                 StatusLabel.Text = "Unable to save file";
@@ -87,7 +87,10 @@ public partial class CalibrationForm : System.Windows.Forms.Form
             
 
         }
-        StatusLabel.Visible = false;
+        else
+        {
+            StatusLabel.Visible = false;
+        }
 
     }
 
@@ -101,9 +104,10 @@ public partial class CalibrationForm : System.Windows.Forms.Form
         if (OpenDialog.ShowDialog() == DialogResult.OK)
         {
             string MyFileName = OpenDialog.FileName;
+            FileStream fs = null;
             try
             {
-                FileStream fs = new FileStream(MyFileName, FileMode.Open, FileAccess.Read);
+                fs = new FileStream(MyFileName, FileMode.Open, FileAccess.Read);
                 BinaryReader br = new BinaryReader(fs);
                 // A file shorter than 96 bytes makes ReadSingle throw EndOfStreamException, which
                 // is an IOException. The handler below catches it, but readings already read keep
@@ -126,8 +130,8 @@ public partial class CalibrationForm : System.Windows.Forms.Form
                 Reading04Value = br.ReadSingle();
                 // Each slider stores its reading times a fixed per-slider factor, e.g. 0.25 * 8000
                 // = 2000. The result must lie within the bar's Minimum..Maximum. TrackBar rejects
-                // other values with ArgumentOutOfRangeException, which the IOException handler
-                // does not catch.
+                // other values with an ArgumentException, and Convert.ToInt32 throws OverflowException
+                // for NaN or a result past Int32; the handler below catches both.
                 Reading04Bar.Value = Convert.ToInt32(Reading04Value * 8000);
                 Reading04Label.Text = Reading04Value.ToString("0.00#");
                 Reading04Bar.Refresh();
@@ -243,15 +247,23 @@ public partial class CalibrationForm : System.Windows.Forms.Form
                 StatusLabel.Visible = true;
                 StatusLabel.Text = "File is loaded";
             }
-            catch(IOException)
+            catch(Exception ex) when (ex is IOException || ex is UnauthorizedAccessException
+                || ex is ArgumentException || ex is OverflowException)
             {
                 StatusLabel.Visible = true;
                 StatusLabel.Text = "Unable to load file";
             }
+            finally
+            {
+                fs?.Close();
+            }
             
 
         }
-                StatusLabel.Visible = false;
+        else
+        {
+            StatusLabel.Visible = false;
+        }
     }
 
     private void OnIdleClick(object sender, System.EventArgs e)

@@ -146,6 +146,13 @@ public class CalibrationFormTests
 
             Assert.Equal("Unable to load file", Get<Label>(form, "StatusLabel").Text);
             Assert.False(Get<CheckBox>(form, "LoadedCheckBox").Checked);
+
+            // 2 is past every slider's range.
+            string outOfRange = Path.GetTempFileName();
+            File.WriteAllBytes(outOfRange, Enumerable.Repeat(BitConverter.GetBytes(2f), 24).SelectMany(b => b).ToArray());
+            ClickThroughDialog(form, "Load", outOfRange, "Open");
+
+            Assert.Equal("Unable to load file", Get<Label>(form, "StatusLabel").Text);
         }
     }
 
@@ -160,6 +167,7 @@ public class CalibrationFormTests
             ClickThroughDialog(form, "Load", loaded, "Open");
 
             Assert.Equal("car1_", ClickThroughDialog(form, "Save", saved, "Save"));
+            Assert.True(Get<Label>(form, "StatusLabel").Visible);
             Assert.Equal(File.ReadAllBytes(loaded), File.ReadAllBytes(saved));
         }
     }
