@@ -10,7 +10,7 @@ partial class CalibrationForm
     private OpenFileDialog OpenDialog;
     private Label StatusLabel;
     private CheckBox LoadedCheckBox;
-    private TextBox _bEqDaKtmex08ud2s2HHcJbTxl5A;
+    private TextBox NameBox;
     private TextBox Reading01Box;
     private TextBox Reading02Box;
     private TextBox Reading03Box;
@@ -19,11 +19,11 @@ partial class CalibrationForm
     private TrackBar Reading05Bar;
     private Label Reading05Label;
     private TrackBar Reading06Bar;
-    private Label _T4wu01mnDIDdP0QjKeWbk4Oniop;
+    private Label Reading06Label;
     private TextBox Reading07Box;
     private TextBox Reading08Box;
     private TextBox Reading09Box;
-    private TrackBar _RrDamGgC7t4GcY8fIPd3uUgeyPg;
+    private TrackBar Reading10Bar;
     private Label Reading10Label;
     private TrackBar Reading11Bar;
     private Label Reading11Label;
@@ -31,7 +31,7 @@ partial class CalibrationForm
     private Label Reading12Label;
     private TextBox Reading13Box;
     private TextBox Reading14Box;
-    private TextBox _D04aja6WSkPAxson24wjLyPUmjk;
+    private TextBox Reading15Box;
     private TrackBar Reading16Bar;
     private Label Reading16Label;
     private TrackBar Reading17Bar;
@@ -39,10 +39,10 @@ partial class CalibrationForm
     private TrackBar Reading18Bar;
     private Label Reading18Label;
     private TextBox Reading19Box;
-    private TextBox _BM6D4w112SYezppTayhr2zipVUI;
+    private TextBox Reading20Box;
     private TextBox Reading21Box;
     private TrackBar Reading22Bar;
-    private Label _PeBk9nodIrXM9rMpizRZCOjBWaM;
+    private Label Reading22Label;
     private TrackBar Reading23Bar;
     private Label Reading23Label;
     private TrackBar Reading24Bar;
@@ -52,10 +52,10 @@ partial class CalibrationForm
     private float
         Reading01Value, Reading02Value, Reading03Value, Reading04Value,
         Reading05Value, Reading06Value, Reading07Value, Reading08Value,
-        Reading09Value, _8FAz8TtNfugShomSwSDMOANDams, Reading11Value, Reading12Value,
-        Reading13Value, Reading14Value, _iw7BoxabKEcrZ23IYpY6aKyDbEv, Reading16Value,
-        _x5pQTzKb9fC8Rgem5Mc1neF2oep, Reading18Value, Reading19Value, _2hUjALWAN4wCJDCOKoay5p6M0GTA,
-        _7CuAP6gSiuhSGDsx38WhopoNlTo, Reading22Value, Reading23Value, Reading24Value;
+        Reading09Value, Reading10Value, Reading11Value, Reading12Value,
+        Reading13Value, Reading14Value, Reading15Value, Reading16Value,
+        Reading17Value, Reading18Value, Reading19Value, Reading20Value,
+        Reading21Value, Reading22Value, Reading23Value, Reading24Value;
 
     public CalibrationForm()
     {
@@ -68,7 +68,7 @@ partial class CalibrationForm
         OpenDialog = new OpenFileDialog();
         StatusLabel = new Label();
         LoadedCheckBox = new CheckBox();
-        _bEqDaKtmex08ud2s2HHcJbTxl5A = new TextBox();
+        NameBox = new TextBox();
         Button RunButton = new Button();
         Button SaveButton = new Button();
         Button LoadButton = new Button();
@@ -80,11 +80,11 @@ partial class CalibrationForm
         Reading05Bar = new TrackBar();
         Reading05Label = new Label();
         Reading06Bar = new TrackBar();
-        _T4wu01mnDIDdP0QjKeWbk4Oniop = new Label();
+        Reading06Label = new Label();
         Reading07Box = new TextBox();
         Reading08Box = new TextBox();
         Reading09Box = new TextBox();
-        _RrDamGgC7t4GcY8fIPd3uUgeyPg = new TrackBar();
+        Reading10Bar = new TrackBar();
         Reading10Label = new Label();
         Reading11Bar = new TrackBar();
         Reading11Label = new Label();
@@ -92,7 +92,7 @@ partial class CalibrationForm
         Reading12Label = new Label();
         Reading13Box = new TextBox();
         Reading14Box = new TextBox();
-        _D04aja6WSkPAxson24wjLyPUmjk = new TextBox();
+        Reading15Box = new TextBox();
         Reading16Bar = new TrackBar();
         Reading16Label = new Label();
         Reading17Bar = new TrackBar();
@@ -100,10 +100,10 @@ partial class CalibrationForm
         Reading18Bar = new TrackBar();
         Reading18Label = new Label();
         Reading19Box = new TextBox();
-        _BM6D4w112SYezppTayhr2zipVUI = new TextBox();
+        Reading20Box = new TextBox();
         Reading21Box = new TextBox();
         Reading22Bar = new TrackBar();
-        _PeBk9nodIrXM9rMpizRZCOjBWaM = new Label();
+        Reading22Label = new Label();
         Reading23Bar = new TrackBar();
         Reading23Label = new Label();
         Reading24Bar = new TrackBar();
@@ -122,13 +122,13 @@ partial class CalibrationForm
         Reading06Bar.Location = new Point(452, 62);
         Reading06Bar.Maximum = 2000;
         Reading06Bar.TickStyle = TickStyle.None;
-        _T4wu01mnDIDdP0QjKeWbk4Oniop.Location = new Point(562, 74);
+        Reading06Label.Location = new Point(562, 74);
         Reading07Box.Location = new Point(12, 112);
         Reading08Box.Location = new Point(232, 112);
         Reading09Box.Location = new Point(452, 112);
-        _RrDamGgC7t4GcY8fIPd3uUgeyPg.Location = new Point(12, 162);
-        _RrDamGgC7t4GcY8fIPd3uUgeyPg.Maximum = 4000;
-        _RrDamGgC7t4GcY8fIPd3uUgeyPg.TickStyle = TickStyle.None;
+        Reading10Bar.Location = new Point(12, 162);
+        Reading10Bar.Maximum = 4000;
+        Reading10Bar.TickStyle = TickStyle.None;
         Reading10Label.Location = new Point(122, 174);
         Reading11Bar.Location = new Point(232, 162);
         Reading11Bar.Maximum = 25000;
@@ -140,7 +140,7 @@ partial class CalibrationForm
         Reading12Label.Location = new Point(562, 174);
         Reading13Box.Location = new Point(12, 212);
         Reading14Box.Location = new Point(232, 212);
-        _D04aja6WSkPAxson24wjLyPUmjk.Location = new Point(452, 212);
+        Reading15Box.Location = new Point(452, 212);
         Reading16Bar.Location = new Point(12, 262);
         Reading16Bar.Maximum = 2000;
         Reading16Bar.TickStyle = TickStyle.None;
@@ -154,12 +154,12 @@ partial class CalibrationForm
         Reading18Bar.TickStyle = TickStyle.None;
         Reading18Label.Location = new Point(562, 274);
         Reading19Box.Location = new Point(12, 312);
-        _BM6D4w112SYezppTayhr2zipVUI.Location = new Point(232, 312);
+        Reading20Box.Location = new Point(232, 312);
         Reading21Box.Location = new Point(452, 312);
         Reading22Bar.Location = new Point(12, 362);
         Reading22Bar.Maximum = 20000;
         Reading22Bar.TickStyle = TickStyle.None;
-        _PeBk9nodIrXM9rMpizRZCOjBWaM.Location = new Point(122, 374);
+        Reading22Label.Location = new Point(122, 374);
         Reading23Bar.Location = new Point(232, 362);
         Reading23Bar.Maximum = 13000;
         Reading23Bar.TickStyle = TickStyle.None;
@@ -168,7 +168,7 @@ partial class CalibrationForm
         Reading24Bar.Maximum = 16000;
         Reading24Bar.TickStyle = TickStyle.None;
         Reading24Label.Location = new Point(562, 374);
-        _bEqDaKtmex08ud2s2HHcJbTxl5A.Location = new Point(12, 412);
+        NameBox.Location = new Point(12, 412);
         RunButton.Location = new Point(232, 410);
         RunButton.Text = "Run";
         RunButton.Click += new System.EventHandler(OnRunButtonClick);
@@ -187,19 +187,19 @@ partial class CalibrationForm
         Text = "Calibration";
         Controls.AddRange(new Control[]
         {
-            _bEqDaKtmex08ud2s2HHcJbTxl5A, RunButton, SaveButton,
+            NameBox, RunButton, SaveButton,
             LoadButton, LoadedCheckBox, StatusLabel,
             Reading01Box, Reading02Box, Reading03Box,
             Reading04Bar, Reading04Label, Reading05Bar,
-            Reading05Label, Reading06Bar, _T4wu01mnDIDdP0QjKeWbk4Oniop,
+            Reading05Label, Reading06Bar, Reading06Label,
             Reading07Box, Reading08Box, Reading09Box,
-            _RrDamGgC7t4GcY8fIPd3uUgeyPg, Reading10Label, Reading11Bar,
+            Reading10Bar, Reading10Label, Reading11Bar,
             Reading11Label, Reading12Bar, Reading12Label,
-            Reading13Box, Reading14Box, _D04aja6WSkPAxson24wjLyPUmjk,
+            Reading13Box, Reading14Box, Reading15Box,
             Reading16Bar, Reading16Label, Reading17Bar,
             Reading17Label, Reading18Bar, Reading18Label,
-            Reading19Box, _BM6D4w112SYezppTayhr2zipVUI, Reading21Box,
-            Reading22Bar, _PeBk9nodIrXM9rMpizRZCOjBWaM, Reading23Bar,
+            Reading19Box, Reading20Box, Reading21Box,
+            Reading22Bar, Reading22Label, Reading23Bar,
             Reading23Label, Reading24Bar, Reading24Label
         });
     }

@@ -15,7 +15,7 @@ public partial class CalibrationForm : System.Windows.Forms.Form
         Application.Run(new WorkerStarter());
     }
 
-    private void OnRunButtonClick(object Sender, System.EventArgs e)//界面按钮响应事件
+    private void OnRunButtonClick(object sender, System.EventArgs e)//界面按钮响应事件
     {
         // Threads are foreground by default, so the process stays alive until the worker window
         // closes.
@@ -33,8 +33,8 @@ public partial class CalibrationForm : System.Windows.Forms.Form
     private void OnSaveButtonClick(object sender, System.EventArgs e)
     {
         SaveDialog.InitialDirectory = DataFolder + "\\DownForce";
-        // The suggested name is that field's text followed by an underscore.
-        SaveDialog.FileName = _bEqDaKtmex08ud2s2HHcJbTxl5A.Text + "_";
+        // The suggested name is the name box's text followed by an underscore.
+        SaveDialog.FileName = NameBox.Text + "_";
 
         if(SaveDialog.ShowDialog() == DialogResult.OK)
         {
@@ -59,18 +59,18 @@ public partial class CalibrationForm : System.Windows.Forms.Form
                 bw.Write(Reading07Value);
                 bw.Write(Reading08Value);
                 bw.Write(Reading09Value);
-                bw.Write(_8FAz8TtNfugShomSwSDMOANDams);
+                bw.Write(Reading10Value);
                 bw.Write(Reading11Value);
                 bw.Write(Reading12Value);
                 bw.Write(Reading13Value);
                 bw.Write(Reading14Value);
-                bw.Write(_iw7BoxabKEcrZ23IYpY6aKyDbEv);
+                bw.Write(Reading15Value);
                 bw.Write(Reading16Value);
-                bw.Write(_x5pQTzKb9fC8Rgem5Mc1neF2oep);
+                bw.Write(Reading17Value);
                 bw.Write(Reading18Value);
                 bw.Write(Reading19Value);
-                bw.Write(_2hUjALWAN4wCJDCOKoay5p6M0GTA);
-                bw.Write(_7CuAP6gSiuhSGDsx38WhopoNlTo);
+                bw.Write(Reading20Value);
+                bw.Write(Reading21Value);
                 bw.Write(Reading22Value);
                 bw.Write(Reading23Value);
                 bw.Write(Reading24Value);
@@ -145,9 +145,9 @@ public partial class CalibrationForm : System.Windows.Forms.Form
 
                 Reading06Value = br.ReadSingle();
                 Reading06Bar.Value = Convert.ToInt32(Reading06Value * 2000);
-                _T4wu01mnDIDdP0QjKeWbk4Oniop.Text = Reading06Value.ToString("0.00#");
+                Reading06Label.Text = Reading06Value.ToString("0.00#");
                 Reading06Bar.Refresh();
-                _T4wu01mnDIDdP0QjKeWbk4Oniop.Refresh();
+                Reading06Label.Refresh();
 
 
                 Reading07Value = br.ReadSingle();
@@ -162,10 +162,10 @@ public partial class CalibrationForm : System.Windows.Forms.Form
                 Reading09Box.Text = Reading09Value.ToString("0.00#");
                 Reading09Box.Refresh();
 
-                _8FAz8TtNfugShomSwSDMOANDams = br.ReadSingle();
-                _RrDamGgC7t4GcY8fIPd3uUgeyPg.Value = Convert.ToInt32(_8FAz8TtNfugShomSwSDMOANDams * 4000);
-                Reading10Label.Text = _8FAz8TtNfugShomSwSDMOANDams.ToString("0.00#");
-                _RrDamGgC7t4GcY8fIPd3uUgeyPg.Refresh();
+                Reading10Value = br.ReadSingle();
+                Reading10Bar.Value = Convert.ToInt32(Reading10Value * 4000);
+                Reading10Label.Text = Reading10Value.ToString("0.00#");
+                Reading10Bar.Refresh();
                 Reading10Label.Refresh();
 
                 Reading11Value = br.ReadSingle();
@@ -188,9 +188,9 @@ public partial class CalibrationForm : System.Windows.Forms.Form
                 Reading14Box.Text = Reading14Value.ToString("0.00#");
                 Reading14Box.Refresh();
 
-                _iw7BoxabKEcrZ23IYpY6aKyDbEv = br.ReadSingle();
-                _D04aja6WSkPAxson24wjLyPUmjk.Text = _iw7BoxabKEcrZ23IYpY6aKyDbEv.ToString("0.00#");
-                _D04aja6WSkPAxson24wjLyPUmjk.Refresh();
+                Reading15Value = br.ReadSingle();
+                Reading15Box.Text = Reading15Value.ToString("0.00#");
+                Reading15Box.Refresh();
 
                 Reading16Value = br.ReadSingle();
                 Reading16Bar.Value = Convert.ToInt32(Reading16Value * 2000);
@@ -198,9 +198,9 @@ public partial class CalibrationForm : System.Windows.Forms.Form
                 Reading16Bar.Refresh();
                 Reading16Label.Refresh();
 
-                _x5pQTzKb9fC8Rgem5Mc1neF2oep = br.ReadSingle();
-                Reading17Bar.Value = Convert.ToInt32(_x5pQTzKb9fC8Rgem5Mc1neF2oep * 8000);
-                Reading17Label.Text = _x5pQTzKb9fC8Rgem5Mc1neF2oep.ToString("0.00#");
+                Reading17Value = br.ReadSingle();
+                Reading17Bar.Value = Convert.ToInt32(Reading17Value * 8000);
+                Reading17Label.Text = Reading17Value.ToString("0.00#");
                 Reading17Bar.Refresh();
                 Reading17Label.Refresh();
 
@@ -214,19 +214,19 @@ public partial class CalibrationForm : System.Windows.Forms.Form
                 Reading19Box.Text = Reading19Value.ToString("0.00#");
                 Reading19Box.Refresh();
 
-                _2hUjALWAN4wCJDCOKoay5p6M0GTA = br.ReadSingle();
-                _BM6D4w112SYezppTayhr2zipVUI.Text = _2hUjALWAN4wCJDCOKoay5p6M0GTA.ToString("0.00#");
-                _BM6D4w112SYezppTayhr2zipVUI.Refresh();
+                Reading20Value = br.ReadSingle();
+                Reading20Box.Text = Reading20Value.ToString("0.00#");
+                Reading20Box.Refresh();
 
-                _7CuAP6gSiuhSGDsx38WhopoNlTo = br.ReadSingle();
-                Reading21Box.Text = _7CuAP6gSiuhSGDsx38WhopoNlTo.ToString("0.00#");
+                Reading21Value = br.ReadSingle();
+                Reading21Box.Text = Reading21Value.ToString("0.00#");
                 Reading21Box.Refresh();
 
                 Reading22Value = br.ReadSingle();
                 Reading22Bar.Value = Convert.ToInt32(Reading22Value * 20000);
-                _PeBk9nodIrXM9rMpizRZCOjBWaM.Text = Reading22Value.ToString("0.00#");
+                Reading22Label.Text = Reading22Value.ToString("0.00#");
                 Reading22Bar.Refresh();
-                _PeBk9nodIrXM9rMpizRZCOjBWaM.Refresh();
+                Reading22Label.Refresh();
 
                 Reading23Value = br.ReadSingle();
                 Reading23Bar.Value = Convert.ToInt32(Reading23Value * 13000);

@@ -16,15 +16,15 @@ public class CalibrationFormTests
     {
         "Reading01Box", "Reading02Box", "Reading03Box",
         "Reading04Bar Reading04Label 8000", "Reading05Bar Reading05Label 16000",
-        "Reading06Bar _T4wu01mnDIDdP0QjKeWbk4Oniop 2000",
+        "Reading06Bar Reading06Label 2000",
         "Reading07Box", "Reading08Box", "Reading09Box",
-        "_RrDamGgC7t4GcY8fIPd3uUgeyPg Reading10Label 4000", "Reading11Bar Reading11Label 25000",
+        "Reading10Bar Reading10Label 4000", "Reading11Bar Reading11Label 25000",
         "Reading12Bar Reading12Label 13000",
-        "Reading13Box", "Reading14Box", "_D04aja6WSkPAxson24wjLyPUmjk",
+        "Reading13Box", "Reading14Box", "Reading15Box",
         "Reading16Bar Reading16Label 2000", "Reading17Bar Reading17Label 8000",
         "Reading18Bar Reading18Label 8000",
-        "Reading19Box", "_BM6D4w112SYezppTayhr2zipVUI", "Reading21Box",
-        "Reading22Bar _PeBk9nodIrXM9rMpizRZCOjBWaM 20000", "Reading23Bar Reading23Label 13000",
+        "Reading19Box", "Reading20Box", "Reading21Box",
+        "Reading22Bar Reading22Label 20000", "Reading23Bar Reading23Label 13000",
         "Reading24Bar Reading24Label 16000"
     };
 
@@ -163,7 +163,7 @@ public class CalibrationFormTests
         {
             string loaded = WriteReadings(24);
             string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bin");
-            Get<TextBox>(form, "_bEqDaKtmex08ud2s2HHcJbTxl5A").Text = "car1";
+            Get<TextBox>(form, "NameBox").Text = "car1";
             ClickThroughDialog(form, "Load", loaded, "Open");
 
             Assert.Equal("car1_", ClickThroughDialog(form, "Save", saved, "Save"));
