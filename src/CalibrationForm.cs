@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
@@ -19,8 +18,7 @@ public partial class CalibrationForm : System.Windows.Forms.Form
     {
         // Threads are foreground by default, so the process stays alive until the worker window
         // closes.
-        Thread newThread = new Thread(new ThreadStart(CalibrationForm.RunWorker));
-        newThread.Start();//调起新窗口
+        new Thread(RunWorker).Start();//调起新窗口
     }
 
     private void OnPlaceholderClick(object sender, System.EventArgs e)
@@ -38,14 +36,12 @@ public partial class CalibrationForm : System.Windows.Forms.Form
 
         if(SaveDialog.ShowDialog() == DialogResult.OK)
         {
-
-            string MyFileName = SaveDialog.FileName;
             try
             {
 
                 // FileMode.Create truncates an existing file, so a resave never leaves stale bytes
                 // past the 24 values.
-                FileStream fs = new FileStream(MyFileName, FileMode.Create, FileAccess.Write);
+                FileStream fs = new FileStream(SaveDialog.FileName, FileMode.Create, FileAccess.Write);
                 BinaryWriter bw = new BinaryWriter(fs);
                 // Each float takes 4 bytes, so a saved file is 96 bytes. This order is the file
                 // format: it must stay identical to the read order in OnLoadButtonClick, or values
@@ -103,11 +99,10 @@ public partial class CalibrationForm : System.Windows.Forms.Form
         OpenDialog.InitialDirectory = DataFolder + "\\DownForce";
         if (OpenDialog.ShowDialog() == DialogResult.OK)
         {
-            string MyFileName = OpenDialog.FileName;
             FileStream fs = null;
             try
             {
-                fs = new FileStream(MyFileName, FileMode.Open, FileAccess.Read);
+                fs = new FileStream(OpenDialog.FileName, FileMode.Open, FileAccess.Read);
                 BinaryReader br = new BinaryReader(fs);
                 // A file shorter than 96 bytes makes ReadSingle throw EndOfStreamException, which
                 // is an IOException. The handler below catches it, but readings already read keep
